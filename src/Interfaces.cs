@@ -108,6 +108,13 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     }
 
     /// <summary>
+    /// Colorimetrics initial standards result event
+    /// </summary>
+    public interface IColorimetricsInitialStandardsResultEvent : IMessage
+    {
+    }
+
+    /// <summary>
     /// Custom method quantification request
     /// </summary>
     public interface ICustomMethodQuantificationRequestCommand : IMessage

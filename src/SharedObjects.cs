@@ -1,0 +1,16 @@
+namespace DataStorage.SharedObjects
+{
+    /// <summary>
+    /// Chemometric Method Parameters Info
+    /// </summary>
+    public class ChemometricMethodParametersInfo
+    {
+    }
+
+    /// <summary>
+    /// Custom Method Parameters Info
+    /// </summary>
+    public class CustomMethodParametersInfo
+    {
+    }
+}
