@@ -136,8 +136,7 @@ namespace AnalysisEngineContracts.Tests
                 Assert.IsType(command.GetType(), received);
                 var request = (IAcclaroIdentificationRequestCommand)received;
                 Assert.All(new object[] { request.Measurement, request.WorkflowProgress }, Assert.NotNull);
-                Assert.Equal(12.5, ((JsonElement)request.QuantResults["Concentration"]).GetDouble());
-                Assert.Equal("ng/uL", ((JsonElement)request.QuantResults["Unit"]).GetString());
+                AssertQuantResults(request.QuantResults);
             }
         }
 
@@ -218,9 +217,14 @@ namespace AnalysisEngineContracts.Tests
 
         private static void AssertQuantResults(Dictionary<string, object> quantResults, List<string> errors)
         {
+            AssertQuantResults(quantResults);
+            Assert.Equal(Errors(), errors);
+        }
+
+        private static void AssertQuantResults(Dictionary<string, object> quantResults)
+        {
             Assert.Equal(12.5, ((JsonElement)quantResults["Concentration"]).GetDouble());
             Assert.Equal("ng/uL", ((JsonElement)quantResults["Unit"]).GetString());
-            Assert.Equal(Errors(), errors);
         }
 
         private static AnalysisAlertEvent NewAlertEvent()
