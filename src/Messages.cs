@@ -172,7 +172,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     /// <summary>
     /// ProteinA280  Identification Request Command
     /// </summary>
-  public class ProteinA280IdentificationRequestCommand : AcclaroIdentificationRequestCommand
+    public class ProteinA280IdentificationRequestCommand : AcclaroIdentificationRequestCommand
     {
     }
 
