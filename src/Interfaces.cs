@@ -33,7 +33,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
         /// </summary>
         string SpectrumResultsInString { get; set; }
         /// <summary>
-        /// Chemometic Parameter Info
+        /// Chemometric Parameter Info
         /// </summary>
         ChemometricMethodParametersInfo MethodParametersInfo { get; set; }
         /// <summary>
@@ -259,7 +259,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     public interface INucleicAcidQuantificationRequestCommand : IMessage
     {
         /// <summary>
-        /// Nucleic acid conserion factor.
+        /// Nucleic acid conversion factor.
         /// </summary>
         double Factor { get; }
         /// <summary>
@@ -377,7 +377,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     public interface IProteinsAndLabelsQuantificationRequestCommand : IMessage
     {
         /// <summary>
-        /// ProteinsAndLabe lSettings
+        /// ProteinsAndLabels Settings
         /// </summary>
         ProteinsAndLabelsSettings ProteinsAndLabelsSettings { get; set; }
         /// <summary>

@@ -326,7 +326,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     public class AnalysisAlertEvent : Message, IAnalysisAlertEvent
     {
         /// <summary>
-        /// Construcor
+        /// Constructor
         /// </summary>
         public AnalysisAlertEvent()
         {
@@ -363,7 +363,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
         /// </summary>
         AnalysisAlert,
         /// <summary>
-        /// An analysis type of Contaminents Identification
+        /// An analysis type of Contaminants Identification
         /// </summary>
         ContaminantsIdentification,
         /// <summary>
@@ -454,7 +454,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     public class NucleicAcidQuantificationRequestCommand : Message, INucleicAcidQuantificationRequestCommand
     {
         /// <summary>
-        /// Nucleic acid conserion factor.
+        /// Nucleic acid conversion factor.
         /// </summary>
         public double Factor { get; set; }
         /// <summary>
@@ -576,7 +576,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
         /// </summary>
         public MeasurementTO MeasurementTO { get; set; }
         /// <summary>
-        /// Proteins And Labels SEttigns
+        /// Proteins And Labels Settings
         /// </summary>
         public ProteinsAndLabelsSettings ProteinsAndLabelsSettings { get; set; }
     }
