@@ -149,7 +149,7 @@ namespace Pegasus.Common.Contracts.AnalysisEngine
     }
 
     /// <summary>
-    /// Acclaro Quantification Request
+    /// Acclaro Identification Request
     /// </summary>
     public interface IAcclaroIdentificationRequestCommand : IMessage
     {
